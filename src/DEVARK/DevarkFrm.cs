@@ -783,7 +783,7 @@ namespace DEVARK
             // Off from the start so the window never shows in the taskbar; Timer1Tick sets it
             // again.
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Dynamic Environment Variables And Registry Keys";
             this.TopMost = true;
             this.Load += new System.EventHandler(this.MainFormLoad);
