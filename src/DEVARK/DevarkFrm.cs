@@ -275,10 +275,6 @@ namespace DEVARK
                     {
                         SerializationToolz.SerializationToolz.SerializeXML<List<EnvironmentVariable.myEnvironmentVariable>>(EnvironmentSerializationFileName, myEnvironmentVariables);
                         SerializationToolz.SerializationToolz.SerializeXML<List<MyRegistry.RegKey>>(RegistrySerializationFileName, myRegistryKeys);
-                        // Unloading here and again below removes the same saved entries twice;
-                        // deleting a missing environment value throws.
-                        UnloadEnvironmentVariables();
-                        UnloadRegistryKeys();
                     }
                 }
             }
