@@ -50,7 +50,7 @@ namespace MyRegistry
 
         /// <summary>
         /// Cancel clears the fields so callers that test for an empty path, name or value treat the
-        /// dialog as abandoned; the form is hidden, not closed, so the getters still work.
+        /// dialog as abandoned; ShowDialog does not dispose the form, so the getters still work.
         /// </summary>
         void CancelClick(object sender, EventArgs e)
         {
