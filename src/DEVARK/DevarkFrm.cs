@@ -127,10 +127,11 @@ namespace DEVARK
                 if (lvEnvironment.SelectedItems.Count > 0)
                 {
                     index = lvEnvironment.SelectedIndices[0];
-                    // The update path does not check for a cancelled dialog, so Cancel replaces
-                    // the row with blank values.
                     EnvironmentVariable.frmAddEnvironmentVariable frm = new EnvironmentVariable.frmAddEnvironmentVariable(myEnvironmentVariables[index]);
                     frm.ShowDialog();
+                    // Cancel clears the fields, as in Add, and then the row is left as it was.
+                    if (frm.GetTheName() == "" || frm.GetTheValue() == "")
+                        return;
                     ListViewItem item = new ListViewItem(frm.GetTheName());                    
                     item.SubItems.Add(frm.GetTheValue());
                     item.SubItems.Add(frm.GetTheType() + "");
@@ -149,8 +150,8 @@ namespace DEVARK
                     index = lvRegistry.SelectedIndices[0];
                     MyRegistry.frmAddRegistryKey frm = new MyRegistry.frmAddRegistryKey(myRegistryKeys[index]);
                     frm.ShowDialog();
-                    // Cancel on this dialog is not detected either, so the row is rebuilt from
-                    // whatever the form returns.
+                    if ((frm.GetTheName() == "") || (frm.GetTheValue() == "") || (frm.GetThePath() == ""))
+                        return;
                     MyRegistry.RegKey rKey = new MyRegistry.RegKey(frm.GetTheRoot(), frm.GetThePath(), frm.GetTheName(), frm.GetTheType(), frm.GetTheValue());
 
                     ListViewItem item = new ListViewItem(rKey.KeyRoot + "");

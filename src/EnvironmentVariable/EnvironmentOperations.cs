@@ -27,6 +27,7 @@ namespace EnvironmentVariable
                 root = Registry.CurrentUser.CreateSubKey("Environment"); ;
             }
             root.SetValue(env.VariableName, env.VariableValue);
+            root.Close();
         }
 
         public static void RemoveEnvironmentVariable(myEnvironmentVariable env)
@@ -40,9 +41,9 @@ namespace EnvironmentVariable
             {
                 root = Registry.CurrentUser.CreateSubKey("Environment"); ;
             }
-            // DeleteValue throws if the name is not present, so removing a variable that was never
-            // written or already deleted stops the caller.
-            root.DeleteValue(env.VariableName);
+            // A variable that is already gone, such as a second entry of the same name, is skipped.
+            root.DeleteValue(env.VariableName, false);
+            root.Close();
         }
 
         public static void broadcastmessage()

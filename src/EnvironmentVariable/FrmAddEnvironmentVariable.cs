@@ -10,11 +10,13 @@ namespace EnvironmentVariable
             InitializeComponent();
             cbVariableType.Items.Clear();
             // The combo box holds the enum values in declaration order, so index 0 is SystemWide
-            // and index 1 is User; the edit constructor relies on that order.
+            // and index 1 is User; both constructors rely on that order.
             foreach (myEnvironmentVariable._VariableType var in Enum.GetValues(typeof(myEnvironmentVariable._VariableType)))
             {
                 cbVariableType.Items.Add(var);
             }
+            // A new variable starts as User, so OK never leaves the type empty.
+            cbVariableType.SelectedIndex = 1;
         }
 
         public frmAddEnvironmentVariable(myEnvironmentVariable env)
@@ -50,8 +52,8 @@ namespace EnvironmentVariable
 
         public myEnvironmentVariable._VariableType GetTheType()
         {
-            // SelectedItem is null after Cancel or when nothing was picked, and unboxing null to
-            // the enum throws.
+            // SelectedItem is null only after Cancel, and unboxing null to the enum throws; callers
+            // skip a cancelled dialog by its empty name before asking for the type.
             return (myEnvironmentVariable._VariableType)cbVariableType.SelectedItem;
         }
 

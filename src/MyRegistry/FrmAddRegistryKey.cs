@@ -12,6 +12,9 @@ namespace MyRegistry
             cbKeyRoot.Items.AddRange(new Object[] { RegistryHive.CurrentUser, RegistryHive.LocalMachine, RegistryHive.ClassesRoot, RegistryHive.Users, RegistryHive.CurrentConfig });
             // Only the kinds that one text box can hold.
             cbKeyType.Items.AddRange(new Object[] { RegistryValueKind.String, RegistryValueKind.ExpandString, RegistryValueKind.DWord, RegistryValueKind.QWord });
+            // A new value starts as CurrentUser and String, so OK never leaves root or kind empty.
+            cbKeyRoot.SelectedIndex = 0;
+            cbKeyType.SelectedIndex = 0;
         }
 
         public frmAddRegistryKey(RegKey rKey) : this()

@@ -19,18 +19,23 @@ namespace MyRegistry
             // CreateSubKey opens the key writable and creates it if absent.
             RegistryKey key = OpenRoot(rKey).CreateSubKey(rKey.keyPath);
             key.SetValue(rKey.KeyName, rKey.KeyValue, rKey.KeyType);
+            key.Close();
         }
 
         public static void RemoveValue(RegKey rKey)
         {
             RegistryKey key = OpenRoot(rKey).CreateSubKey(rKey.keyPath);
-            // DeleteValue throws if the name is not present.
-            key.DeleteValue(rKey.KeyName);
+            // A value that is already gone, such as a second entry of the same name, is skipped.
+            key.DeleteValue(rKey.KeyName, false);
+            key.Close();
         }
 
         public static int CountValues(RegKey rKey)
         {
-            return OpenRoot(rKey).OpenSubKey(rKey.keyPath).ValueCount;
+            RegistryKey key = OpenRoot(rKey).OpenSubKey(rKey.keyPath);
+            int count = key.ValueCount;
+            key.Close();
+            return count;
         }
 
         public static void RemoveSubKey(RegKey rKey)

@@ -21,11 +21,11 @@ namespace SerializationToolz
         public static T DeserializeXML<T>(String fileName)
         {
             XmlSerializer xs = new XmlSerializer(typeof(T));
-            // If Deserialize throws, the reader is never closed and the file stays locked.
-            TextReader reader = new StreamReader(fileName);
-            T data = (T)xs.Deserialize(reader);
-            reader.Close();
-            return data;
+            // using closes the reader even when Deserialize throws, so the file is not left locked.
+            using (TextReader reader = new StreamReader(fileName))
+            {
+                return (T)xs.Deserialize(reader);
+            }
         }
     }
 }

@@ -59,6 +59,31 @@ namespace DEVARK.Tests
             }
         }
 
+        /// <summary>
+        /// Answers the next modal dialog, once it is open, with the given step.
+        /// </summary>
+        static void Answer(Action<Form> step)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (sender, e) => {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (!(form is DevarkFrm))
+                    {
+                        timer.Stop();
+                        step(form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        static void Press(Form dialog, String button)
+        {
+            ((Button)dialog.Controls[button]).PerformClick();
+        }
+
         static Object UserVariable(String name)
         {
             return Registry.CurrentUser.CreateSubKey("Environment").GetValue(name);
@@ -116,25 +141,52 @@ namespace DEVARK.Tests
             DevarkFrm frm = Start();
             Field<List<myEnvironmentVariable>>(frm, "myEnvironmentVariables").Add(
                 new myEnvironmentVariable("DEVARK_TEST_UNCOMMITTED", "two", myEnvironmentVariable._VariableType.User));
-            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 200 };
-            answer.Tick += (sender, e) => {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form.Text == "Save")
-                    {
-                        answer.Stop();
-                        form.DialogResult = DialogResult.Yes;
-                        return;
-                    }
-                }
-            };
-            answer.Start();
-
+            Answer(save => save.DialogResult = DialogResult.Yes);
             Click(frm, "m_menu", "Exit");
             Assert.True(frm.IsDisposed);
             Assert.Equal(2, SerializationToolz.SerializationToolz.DeserializeXML<List<myEnvironmentVariable>>("EnvironmentVariables.xml").Count);
             Assert.Null(UserVariable("DEVARK_TEST_APPLIED"));
             Assert.Null(UserVariable("DEVARK_TEST_UNCOMMITTED"));
+        }
+
+        [Fact]
+        public void AddGivesANewVariableATypeAndACancelledUpdateKeepsTheRow()
+        {
+            SerializationToolz.SerializationToolz.SerializeXML("RegistryKeys.xml", new List<RegKey> {
+                new RegKey(RegistryHive.CurrentUser, @"Software\DevarkTestCancel", "count", RegistryValueKind.DWord, "5") });
+            DevarkFrm frm = Start();
+            Answer(dialog => {
+                dialog.Controls["tbVariableName"].Text = "DEVARK_TEST_ADDED";
+                dialog.Controls["tbVariableValue"].Text = "one";
+                Press(dialog, "btnOK");
+            });
+            Click(frm, "l_menu", "Add");
+            List<myEnvironmentVariable> variables = Field<List<myEnvironmentVariable>>(frm, "myEnvironmentVariables");
+            Assert.Equal(new[] { new myEnvironmentVariable("DEVARK_TEST_ADDED", "one", myEnvironmentVariable._VariableType.User) }, variables);
+
+            Field<ListView>(frm, "lvEnvironment").Items[0].Selected = true;
+            Answer(dialog => Press(dialog, "btnCancel"));
+            Click(frm, "l_menu", "Update");
+            Assert.Equal("DEVARK_TEST_ADDED", variables[0].VariableName);
+
+            Field<TabControl>(frm, "tabCtrltype").SelectedIndex = 1;
+            Field<ListView>(frm, "lvRegistry").Items[0].Selected = true;
+            Answer(dialog => Press(dialog, "btnCancel"));
+            Click(frm, "l_menu", "Update");
+            List<RegKey> keys = Field<List<RegKey>>(frm, "myRegistryKeys");
+            Assert.Equal("count", keys[0].KeyName);
+            Answer(dialog => {
+                dialog.Controls["tbKeyPath"].Text = @"Software\DevarkTestCancel";
+                dialog.Controls["tbKeyName"].Text = "name";
+                dialog.Controls["tbKeyValue"].Text = "two";
+                Press(dialog, "btnOK");
+            });
+            Click(frm, "l_menu", "Add");
+            Assert.Equal(RegistryValueKind.String, keys[1].KeyType);
+
+            Answer(save => save.DialogResult = DialogResult.No);
+            Click(frm, "m_menu", "Exit");
+            Assert.Null(Registry.CurrentUser.OpenSubKey(@"Software\DevarkTestCancel"));
         }
 
         [Fact]
