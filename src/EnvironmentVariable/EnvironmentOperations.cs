@@ -24,7 +24,7 @@ namespace EnvironmentVariable
                 // absent.
                 root = Registry.LocalMachine.CreateSubKey("SYSTEM\\CurrentControlSet\\Control\\Session Manager\\Environment");
             } else {
-                root = Registry.CurrentUser.CreateSubKey("Environment"); ;
+                root = Registry.CurrentUser.CreateSubKey("Environment");
             }
             root.SetValue(env.VariableName, env.VariableValue);
             root.Close();
@@ -39,7 +39,7 @@ namespace EnvironmentVariable
             }
             else
             {
-                root = Registry.CurrentUser.CreateSubKey("Environment"); ;
+                root = Registry.CurrentUser.CreateSubKey("Environment");
             }
             // A variable that is already gone, such as a second entry of the same name, is skipped.
             root.DeleteValue(env.VariableName, false);
