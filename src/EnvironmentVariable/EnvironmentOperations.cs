@@ -11,6 +11,7 @@ namespace EnvironmentVariable
     {
         const int HWND_BROADCAST = 0xffff;
         const uint WM_SETTINGCHANGE = 0x001A;
+        const uint BROADCAST_TIMEOUT = 0xffff;
 
         [System.Runtime.InteropServices.DllImport("user32.dll", SetLastError = true)]
         static extern IntPtr SendMessageTimeout(IntPtr hWnd, uint Msg, UIntPtr wParam, String lParam, uint fuFlags, uint uTimeout, out UIntPtr lpdwResult);
@@ -52,7 +53,7 @@ namespace EnvironmentVariable
             // WM_SETTINGCHANGE with "Environment" tells running top-level windows to reload the
             // environment from the registry; without it only newly started processes see the
             // change. The call waits per window rather than hanging on one that does not answer.
-            SendMessageTimeout((IntPtr)HWND_BROADCAST, WM_SETTINGCHANGE, UIntPtr.Zero, "Environment", 2, HWND_BROADCAST, out result);
+            SendMessageTimeout((IntPtr)HWND_BROADCAST, WM_SETTINGCHANGE, UIntPtr.Zero, "Environment", 2, BROADCAST_TIMEOUT, out result);
         }
 
     }
